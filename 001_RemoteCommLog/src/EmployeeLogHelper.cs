@@ -109,8 +109,6 @@ namespace Remote.Comm.Log
         /// <param name="remark"></param>
         public static void InsertManagerOpLog(string managercode, string remark)
         {
-            // The record is built and serialized, but nothing here sends or stores it, and the
-            // JSON string is discarded.
             OperateRecord orl = new OperateRecord()
             {
                 Code = Guid.NewGuid().ToString(),//新增时用
@@ -119,7 +117,7 @@ namespace Remote.Comm.Log
                 EmployeeCode = "",
                 Comment = remark,//备注
             };
-            Remote.Model.JsonHelper.ToJsonString(orl);
+            HandlerSendM2S.Instance.Send_Manager_InsertOperateRecord(orl);
             
         }
 

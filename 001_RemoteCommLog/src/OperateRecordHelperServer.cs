@@ -41,9 +41,7 @@ namespace Remote.Comm.Log
         /// </summary>
         public void InsertLogBat(List<Employee> employeeList, string operateTypeCode, string comment)
         {
-            // codes stays empty. employeeList is never read, so the message carries no employee
-            // codes.
-            string codes = string.Empty;
+            string codes = string.Join(",", employeeList.ConvertAll(item => item.Code));
 
             OperateRecordBat orb = new OperateRecordBat();
             orb.ECodes = codes;
