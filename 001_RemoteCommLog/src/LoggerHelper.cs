@@ -16,11 +16,12 @@ namespace Remote.Base.Helper
         public static void WriteLog(string message)
         {
             string folder = Path.Combine(AppContext.BaseDirectory, "Log");
+            DateTime now = DateTime.Now;
             lock (_Lock)
             {
                 Directory.CreateDirectory(folder);
-                File.AppendAllText(Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".log"),
-                    DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + message + Environment.NewLine);
+                File.AppendAllText(Path.Combine(folder, now.ToString("yyyy-MM-dd") + ".log"),
+                    now.ToString("yyyy-MM-dd HH:mm:ss") + " " + message + Environment.NewLine);
             }
         }
     }
