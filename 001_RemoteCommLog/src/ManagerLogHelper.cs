@@ -56,8 +56,8 @@ namespace Remote.Comm.Log
         /// <param name="managerLogInfo"></param>
         public static bool InsertLog(ManagerLogInfo managerLogInfo)
         {
-            // The return value depends on the store. The local store always reports true, while
-            // the server returns the send result.
+            // The return value depends on the store: the local store reports whether the row was
+            // inserted, while the server returns the send result.
             return ManagerLogHelper.Instance._Helper.InsertLog(managerLogInfo);
         }
 

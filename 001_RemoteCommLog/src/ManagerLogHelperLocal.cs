@@ -21,6 +21,7 @@ namespace Remote.Comm.Log
         /// <param name="managerLogInfo"></param>
         public bool InsertLog(ManagerLogInfo managerLogInfo)
         {
+            bool result = false;
             CommonUtil.TryCatch(() =>
             {
                 string sql = @"insert into ManagerLogInfo(loginname,IPAddress,CreateTime,Remark,IsGD,LoginTime,LogOutTime) values(@loginname,@IPAddress,@CreateTime,@Remark,@IsGD,@LoginTime,@LogOutTime)";
@@ -44,11 +45,10 @@ namespace Remote.Comm.Log
                 // text form may differ from theirs.
                 parameters[6].Value = managerLogInfo.LogOutTime;
 
-                DBHelperSQLite.ExecuteSql(sql, parameters);
+                result = DBHelperSQLite.ExecuteSql(sql, parameters) > 0;
 
             }, "");
-            // Always true, even when TryCatch swallowed a failed insert.
-            return true;
+            return result;
         }
 
         /// <summary>
