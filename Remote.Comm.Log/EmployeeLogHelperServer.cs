@@ -51,12 +51,11 @@ namespace Remote.Comm.Log
 
             try
             {
-                PagerModel pmResult = HandlerQueryM2S.Instance.Query_Employee_OnLineRecord(pm);
+                pm = HandlerQueryM2S.Instance.Query_Employee_OnLineRecord(pm);
                 // A null reply leaves dt null and totalCount unchanged. Callers must handle a null
                 // table.
-                if (pmResult != null)
+                if (pm != null)
                 {
-                    pm = pmResult;
                     dt = DSHelper.DeCompress(pm.DS).Tables[0];
                     totalCount = pm.TotalCount;
                 }

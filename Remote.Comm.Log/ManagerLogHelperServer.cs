@@ -50,11 +50,10 @@ namespace Remote.Comm.Log
 
             try
             {
-                PagerModel pmResult = HandlerQueryM2S.Instance.Query_Manager_OnLineRecord(pm);
+                pm = HandlerQueryM2S.Instance.Query_Manager_OnLineRecord(pm);
                 // On a null reply the table is null and totalCount keeps the caller's value.
-                if (pmResult != null)
+                if (pm != null)
                 {
-                    pm = pmResult;
                     dt = DSHelper.DeCompress(pm.DS).Tables[0];
                     totalCount = pm.TotalCount;
                 }
